@@ -1,0 +1,57 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GoButtonScript : MonoBehaviour {
+	public GameObject[] disablePannel;
+	public GameObject CanvasReference;
+
+	public GameObject PannelBG;
+	public static bool CanvasTask;
+	// Use this for initialization
+	void Start () {
+		CanvasTask = false;
+
+		// The game stays frozen until Go is tapped; CLickGo sets timeScale back to 1.
+		Time.timeScale = 0f;
+
+		gameObject.GetComponent<Button>().onClick.AddListener (CLickGo);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if (CanvasReference == null) {
+			CanvasReference = GameObject.FindGameObjectWithTag ("Canvas");
+		}
+
+		// If the panels are unset, they are filled from the first three children of the tagged
+		// Canvas.
+		if (disablePannel [0] == null) {
+
+			for(int i =0; i<=2; i++) {
+			disablePannel[i] = CanvasReference.transform.GetChild(i).transform.gameObject;
+			}
+		}
+	
+	}
+
+	public void CLickGo() {
+
+		CanvasTask = true;
+
+		Debug.Log (" Go CLick Received");
+
+		PlayerPrefs.SetInt ("DoubleCoins", 0);
+
+		PannelBG.SetActive(false);
+
+		gameObject.transform.parent.gameObject.SetActive (false);
+
+		foreach(GameObject disable in disablePannel) {
+		disable.SetActive(true);
+		}
+
+		Time.timeScale  = 1f;
+
+	}
+}
