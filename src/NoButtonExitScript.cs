@@ -17,10 +17,12 @@ public class NoButtonExitScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Has no body, so tapping No changes nothing.
+	/// Closes the exit panel that SecondryExitButtonScript.exitTap opened, with its backing panel.
 	/// </summary>
 	public void NoTap()
 	{
+		exitPannel.SetBool ("ExiTbutton", false);
+		pannelBG.SetActive (false);
 	}
 
 

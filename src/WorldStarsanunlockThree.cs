@@ -30,11 +30,11 @@ public class WorldStarsanunlockThree : MonoBehaviour
         {
             gameObject.transform.GetChild(0).transform.gameObject.SetActive(false);
             gameObject.transform.GetChild(2).transform.gameObject.SetActive(true);
-            // The stored count is shown out of 12, but a missing key still shows out of 24.
+            // World three holds 12 stars, so a missing count shows as none of 12.
             if(PlayerPrefs.HasKey(wstarsKey))
                 textObj.text=PlayerPrefs.GetInt(wstarsKey).ToString() +" / 12 ";
             else
-                textObj.text="00 / 24 ";
+                textObj.text="00 / 12 ";
         }
     }
     

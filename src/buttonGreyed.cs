@@ -1,7 +1,8 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
-/// Both checks have empty bodies, so "check" currently changes nothing.
+/// Greys its Button while the coins ("ca") are at or below check, and enables it once they reach it.
 /// </summary>
 public class buttonGreyed : MonoBehaviour
 {
@@ -11,6 +12,7 @@ public class buttonGreyed : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("ca") <= check)
         {
+            GetComponent<Button>().interactable = false;
         }
     }
     // Update is called once per frame
@@ -18,6 +20,7 @@ public class buttonGreyed : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("ca") >= check)
         {
+            GetComponent<Button>().interactable = true;
         }
     }
 }
