@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Level
 {
-	public GameObject bike, canvas, goPanel, pannelBG, loadPanel, pauseMenu;
+	public GameObject canvas, goPanel, pannelBG, loadPanel, pauseMenu;
 	public Rigidbody rearWheel, frontWheel, body;
 	public Fall rider;
 	public AccordController controller;
@@ -33,18 +33,18 @@ public class Level
 	public static Level Build ()
 	{
 		Level level = new Level ();
-		level.bike = Make ("Motorcycle", null, "Motorcycle");
-		level.rearWheel = Part ("RearWheel", level.bike);
+		GameObject bike = Make ("Motorcycle", null, "Motorcycle");
+		level.rearWheel = Part ("RearWheel", bike);
 		level.rearWheel.gameObject.AddComponent<CollisionDetection> ();
-		level.body = Part ("Body", Make ("Frame", level.bike));
+		level.body = Part ("Body", Make ("Frame", bike));
 		level.body.gameObject.AddComponent<ConstantForce> ();
 		level.rider = Make ("Rider", level.body.gameObject).AddComponent<Fall> ();
 		GameObject smoke = Make ("Smoke", level.body.gameObject);
 		Make ("SmokeRear", smoke).AddComponent<ParticleSystem> ();
 		Make ("SmokeFront", smoke).AddComponent<ParticleSystem> ();
-		Part ("FrontFork", level.bike);
-		Part ("RearFork", level.bike);
-		level.frontWheel = Part ("FrontWheel", level.bike);
+		Part ("FrontFork", bike);
+		Part ("RearFork", bike);
+		level.frontWheel = Part ("FrontWheel", bike);
 		level.frontWheel.gameObject.AddComponent<CollisionDetection> ();
 		level.controller = Make ("InputManager", null, "InputManager").AddComponent<AccordController> ();
 

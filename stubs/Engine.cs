@@ -19,7 +19,6 @@ namespace UnityEngine
 		internal static bool inFrame;
 		internal static int activeScene;
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode> (), keysDown = new HashSet<KeyCode> ();
-		internal static readonly Dictionary<string, float> axes = new Dictionary<string, float> ();
 
 		/// <summary>Scene names by build index; without it a scene's name is its index.</summary>
 		public static string[] buildList;
@@ -37,15 +36,13 @@ namespace UnityEngine
 				keys.Remove (key);
 		}
 
-		public static void SetAxis (string axis, float value) => axes[axis] = value;
-
 		public static void Frame (float dt = 0.02f)
 		{
 			inFrame = true;
 			frameCount++;
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
-			foreach (MonoBehaviour b in Behaviours (false))
+			foreach (MonoBehaviour b in Behaviours (onlyStarted: false))
 				if (b.isActiveAndEnabled && !b.started) {
 					b.started = true;
 					Object.Call (b, "Start");
@@ -65,11 +62,11 @@ namespace UnityEngine
 			}
 		}
 
-		static IEnumerable<MonoBehaviour> Behaviours (bool started) => objects.ToList ().SelectMany (o => o.components.OfType<MonoBehaviour> ()).Where (b => b.started || !started).ToList ();
+		static List<MonoBehaviour> Behaviours (bool onlyStarted) => objects.SelectMany (o => o.components.OfType<MonoBehaviour> ()).Where (b => b.started || !onlyStarted).ToList ();
 
 		static void Run (string message)
 		{
-			foreach (MonoBehaviour b in Behaviours (true))
+			foreach (MonoBehaviour b in Behaviours (onlyStarted: true))
 				if (b.isActiveAndEnabled)
 					Object.Call (b, message);
 		}
@@ -105,7 +102,6 @@ namespace UnityEngine
 			activeScene = 0;
 			keys.Clear ();
 			keysDown.Clear ();
-			axes.Clear ();
 			buildList = null;
 			readyAd = null;
 			signedIn = false;
@@ -133,7 +129,8 @@ namespace UnityEngine
 		public static bool multiTouchEnabled;
 		public static bool GetKey (KeyCode key) => Engine.keys.Contains (key);
 		public static bool GetKeyDown (KeyCode key) => Engine.keysDown.Contains (key);
-		public static float GetAxisRaw (string axis) => Engine.axes.TryGetValue (axis, out float v) ? v : 0;
+		/// <summary>No axis is moved here.</summary>
+		public static float GetAxisRaw (string axis) => 0;
 	}
 
 	/// <summary>Kept in memory for the run.</summary>
@@ -161,8 +158,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static System.Random random = new System.Random ();
-		public static void InitState (int seed) => random = new System.Random (seed);
+		static readonly System.Random random = new System.Random ();
 		public static int Range (int min, int max) => random.Next (min, max);
 
 		public static Vector3 insideUnitSphere {

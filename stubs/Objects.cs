@@ -14,7 +14,7 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T> () where T : Object
 		{
-			foreach (GameObject go in Engine.objects.ToList ())
+			foreach (GameObject go in Engine.objects)
 				if (go.activeInHierarchy)
 					foreach (Component c in go.components)
 						if (c is T found)
@@ -53,7 +53,8 @@ namespace UnityEngine
 			active = value;
 			if (activeInHierarchy)
 				foreach (MonoBehaviour b in GetComponentsInChildren<MonoBehaviour> ())
-					Call (b, "OnEnable");
+					if (b.enabled)
+						Call (b, "OnEnable");
 		}
 
 		public T AddComponent<T> () where T : Component, new()
