@@ -13,7 +13,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		internal static readonly List<GameObject> objects = new List<GameObject> ();
-		static readonly List<(MonoBehaviour owner, float time, int frame, Action run)> timed = new List<(MonoBehaviour, float, int, Action)> ();
+		static readonly List<(float time, int frame, Action run)> timed = new List<(float, int, Action)> ();
 		static int frameCount;
 		static int? pendingScene;
 		internal static bool inFrame;
@@ -71,12 +71,13 @@ namespace UnityEngine
 					Object.Call (b, message);
 		}
 
-		internal static void Schedule (MonoBehaviour owner, float time, Action run) => timed.Add ((owner, time, frameCount + 1, run));
+		/// <summary>Runs at the first later frame whose scaled time has reached time.</summary>
+		internal static void Schedule (float time, Action run) => timed.Add ((time, frameCount + 1, run));
 
-		internal static void Step (MonoBehaviour owner, IEnumerator routine)
+		internal static void Step (IEnumerator routine)
 		{
 			if (routine.MoveNext ())
-				Schedule (owner, Time.time + ((routine.Current as WaitForSeconds)?.seconds ?? 0), () => Step (owner, routine));
+				Schedule (Time.time + ((routine.Current as WaitForSeconds)?.seconds ?? 0), () => Step (routine));
 		}
 
 		internal static void Load (int index)

@@ -110,12 +110,12 @@ namespace UnityEngine
 
 		public static void print (object message) => Debug.Log (message);
 
-		public void Invoke (string methodName, float time) => Engine.Schedule (this, Time.time + time, () => Call (this, methodName));
+		public void Invoke (string methodName, float time) => Engine.Schedule (Time.time + time, () => Call (this, methodName));
 
 		public void StartCoroutine (string methodName)
 		{
 			MethodInfo m = GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			Engine.Step (this, (IEnumerator)m.Invoke (this, null));
+			Engine.Step ((IEnumerator)m.Invoke (this, null));
 		}
 	}
 
