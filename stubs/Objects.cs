@@ -22,11 +22,8 @@ namespace UnityEngine
 			return null;
 		}
 
-		internal static void Call (object target, string method)
-		{
-			MethodInfo m = target.GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			m?.Invoke (target, null);
-		}
+		/// <summary>Calls the parameterless method of that name, whatever its access, if the target has one.</summary>
+		internal static object Call (object target, string method) => target.GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null)?.Invoke (target, null);
 	}
 
 	public class GameObject : Object
@@ -112,11 +109,7 @@ namespace UnityEngine
 
 		public void Invoke (string methodName, float time) => Engine.Schedule (Time.time + time, () => Call (this, methodName));
 
-		public void StartCoroutine (string methodName)
-		{
-			MethodInfo m = GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			Engine.Step ((IEnumerator)m.Invoke (this, null));
-		}
+		public void StartCoroutine (string methodName) => Engine.Step ((IEnumerator)Call (this, methodName));
 	}
 
 	public class Transform : Component
