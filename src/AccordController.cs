@@ -196,6 +196,9 @@ public class AccordController : MonoBehaviour
 		if (onGround && airTime > maxAirTIme) {
 			maxAirTIme = airTime;
 		}
+		if (onGround) {
+			airTime = 0;
+		}
 	}
 
 	void FixedUpdate ()
@@ -209,7 +212,7 @@ public class AccordController : MonoBehaviour
 		if (accelerate && onGround) {
 			rearWheel.freezeRotation = false;
 			rearWheel.AddTorque (new Vector3 (0, 0, -speed * Time.deltaTime), ForceMode.Impulse);
-			if (!left || !right) {
+			if (!left && !right) {
 				frontWheel.AddForceAtPosition (new Vector3 (0, 55 * Time.deltaTime, 0), frontWheel.transform.up, ForceMode.Impulse);
 			}
 		}

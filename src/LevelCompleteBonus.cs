@@ -20,7 +20,7 @@ public class LevelCompleteBonus : MonoBehaviour {
 		if(counter<tmb)
 		{
 		
-			// Counts up at 726 a second; once past tmb, the text shows half of tmb.
+			// Counts up at 726 a second; once past tmb, the text shows tmb.
 			counter += (Time.deltaTime*726);
 		
 			if(counter<=(tmb))
@@ -29,7 +29,7 @@ public class LevelCompleteBonus : MonoBehaviour {
 		
 			}
 			else {
-				gameObject.GetComponent<Text>().text = (tmb/2).ToString();
+				gameObject.GetComponent<Text>().text = (tmb).ToString();
 		
 			}
 		}

@@ -104,6 +104,19 @@ public class BikeTests : EngineTest
 	}
 
 	[Fact]
+	public void MaxAirTimeIsTheLongestSingleJump ()
+	{
+		AccordController bike = Riding (false, false).controller;
+		for (int jump = 50; jump > 0; jump -= 25) {
+			level.rearWheel.gameObject.SendMessage ("OnCollisionExit");
+			Frames (jump);
+			level.rearWheel.gameObject.SendMessage ("OnCollisionEnter");
+			Frames (2);
+		}
+		Assert.InRange (bike.maxAirTIme, 1, 1.1f);
+	}
+
+	[Fact]
 	public void NoFlipCountsOnTheGroundOrAfterTheRiderCrashed ()
 	{
 		Riding ();

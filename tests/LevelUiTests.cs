@@ -147,7 +147,7 @@ public class LevelUiTests : EngineTest
 		Assert.Equal ("363", bonus.GetComponent<Text> ().text);
 		Assert.Equal ("63", stunt.GetComponent<Text> ().text);
 		Frames (4, 0.5f);
-		Assert.Equal ("500", bonus.GetComponent<Text> ().text);
+		Assert.Equal ("1000", bonus.GetComponent<Text> ().text);
 		Assert.Equal ("150", stunt.GetComponent<Text> ().text);
 		Assert.Equal ("500", total.GetComponent<Text> ().text);
 	}
