@@ -80,18 +80,18 @@ public class ShowVideoAdScript : MonoBehaviour
         // below.
         PlayerPrefs.SetInt("ca", PlayerPrefs.GetInt("ca") + 500);
         coinText.text = PlayerPrefs.GetInt("ca").ToString();
-        // The flag is set only in the callback, so while signed out the report is tried again on
-        // every later reward.
+        // The flag is set only when the report succeeds, so while signed out or after a failed
+        // report it is tried again on every later reward.
         if (PlayerPrefs.GetInt("ca") >= 20000 && !PlayerPrefs.HasKey("Jackpot"))
         {
             if (Social.localUser.authenticated)
-            {Social.ReportProgress(PlayServicesClass.achievement_earn_20000_coins, 100.0f, success => {PlayerPrefs.SetInt("Jackpot", 1);PlayerPrefs.Save();});}
+            {Social.ReportProgress(PlayServicesClass.achievement_earn_20000_coins, 100.0f, success => {if (success) {PlayerPrefs.SetInt("Jackpot", 1);PlayerPrefs.Save();}});}
         }
 
         if (PlayerPrefs.GetInt("ca") >= 5000 && !PlayerPrefs.HasKey("CoinedIt"))
         {
             if (Social.localUser.authenticated)
-            {Social.ReportProgress(ClaasNew.achievement_coined_it, 100.0f, success => {PlayerPrefs.SetInt("CoinedIt", 1);PlayerPrefs.Save();});}
+            {Social.ReportProgress(ClaasNew.achievement_coined_it, 100.0f, success => {if (success) {PlayerPrefs.SetInt("CoinedIt", 1);PlayerPrefs.Save();}});}
         }
     }
 }

@@ -19,8 +19,8 @@ public class StarsOnly : MonoBehaviour {
 	{
 	
 		// Shows stars out of 24; a missing key shows 0.
-		if (PlayerPrefs.HasKey ("wones")) {
-			textObj.text = PlayerPrefs.GetInt("wones")+" / 24 ";
+		if (PlayerPrefs.HasKey (worldStarsKey)) {
+			textObj.text = PlayerPrefs.GetInt(worldStarsKey)+" / 24 ";
 		}
 		else {
 			textObj.text = "0 / 24 ";

@@ -27,16 +27,16 @@ public class TimerScript : MonoBehaviour {
 			internalTimer += Time.deltaTime;
 			timer += Time.deltaTime;
 
-			if (timer < 9 || timer.ToString ("f0") == "9") {
+			if (timer < 10) {
 			
-				seconds = "0" + timer.ToString ("f0");
+				seconds = "0" + ((int)timer).ToString ();
 			} else {
 			
-				seconds = timer.ToString ("f0");
+				seconds = ((int)timer).ToString ();
 			}
 		
-			// Wraps to zero once timer reaches 59, adding a minute.
-			if (timer >= 59) {
+			// Wraps to zero once timer reaches 60, adding a minute.
+			if (timer >= 60) {
 			
 				timer = 0;
 				minutes++;

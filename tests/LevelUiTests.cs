@@ -57,10 +57,10 @@ public class LevelUiTests : EngineTest
 		Started ().go.onClick.Invoke ();
 		Frames (124, 0.5f);
 		Text text = level.timer.GetComponent<Text> ();
-		Assert.Equal ("01 : 03", text.text);
+		Assert.Equal ("01 : 02", text.text);
 		Time.timeScale = 0;
 		Frames (10, 0.5f);
-		Assert.Equal ("01 : 03", text.text);
+		Assert.Equal ("01 : 02", text.text);
 		level.timer.timeDisplaying = false;
 		TimeTaken taken = Add<Text> ("Taken").gameObject.AddComponent<TimeTaken> ();
 		taken.isActive = true;
